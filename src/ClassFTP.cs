@@ -336,9 +336,8 @@ namespace FTP
                 }
 
                 DateTime tFileTime;
-                // FtpDate.Original keeps the time as the server reported it, with no time zone
-                // conversion.
-                tFileTime = m_tFTPClient.GetModifiedTime(sFileName, FtpDate.Original);
+                // The time as the server reports it.
+                tFileTime = m_tFTPClient.GetModifiedTime(sFileName);
                 sTime = tFileTime.ToString(CLASSFTP_DATETIME_FORMAT);
             }
             catch (Exception)

@@ -170,7 +170,7 @@ namespace FTP
 
 		public bool DownloadFile(string sSourceFile, string sDestinationFile, bool bOverwriteExisting)
 		{
-			ClassFileProgress tFileProgress = new ClassFileProgress();
+			ClassFTPFileProgress tFileProgress = new ClassFTPFileProgress();
 			int iRetVal = 0;
 
 			m_bStopProcessing = false;
@@ -182,7 +182,7 @@ namespace FTP
 				if (m_bStopProcessing)
 				{
 					tFileProgress.SourceStream.Close();
-					tFileProgress.DestStream.Close();
+					tFileProgress.DestinationStream.Close();
 					GetReplyDelg();
 					File.Delete(tFileProgress.DestinationFile);
 					return false;
@@ -194,7 +194,7 @@ namespace FTP
 
 		public bool UploadFile(string sSourceFile, string sDestinationFile, bool bOverwriteExisting)
 		{
-			ClassFileProgress tFileProgress = new ClassFileProgress();
+			ClassFTPFileProgress tFileProgress = new ClassFTPFileProgress();
 			int iRetVal = 0;
 
 			m_bStopProcessing = false;
@@ -206,7 +206,7 @@ namespace FTP
 				if (m_bStopProcessing)
 				{
 					tFileProgress.SourceStream.Close();
-					tFileProgress.DestStream.Close();
+					tFileProgress.DestinationStream.Close();
 					GetReplyDelg();
 					DeleteFileDelg(tFileProgress.DestinationFile);
 					return false;
@@ -221,7 +221,7 @@ namespace FTP
 			return (iRetVal == 0);
 		}
 
-		public int DownloadFileFirst(ref ClassFileProgress tFileProgress, string sSourceFile, string sDestinationFile, int iBlockSize, bool bOverwriteExisting)
+		public int DownloadFileFirst(ref ClassFTPFileProgress tFileProgress, string sSourceFile, string sDestinationFile, int iBlockSize, bool bOverwriteExisting)
 		{
 			try
 			{
@@ -243,7 +243,7 @@ namespace FTP
 				tFileProgress.SourceStream = OpenReadDelg(sSourceFile);
 
 				tFileProgress.DestinationFile = sDestinationFile;
-				tFileProgress.DestStream = File.OpenWrite(sDestinationFile);
+				tFileProgress.DestinationStream = File.OpenWrite(sDestinationFile);
 
 				return ProcessFileNext(ref tFileProgress);
 			}
@@ -253,7 +253,7 @@ namespace FTP
 			}
 		}
 
-		public int UploadFileFirst(ref ClassFileProgress tFileProgress, string sSourceFile, string sDestinationFile, int iBlockSize, bool bOverwriteExiting)
+		public int UploadFileFirst(ref ClassFTPFileProgress tFileProgress, string sSourceFile, string sDestinationFile, int iBlockSize, bool bOverwriteExiting)
 		{
 			try
 			{
@@ -276,7 +276,7 @@ namespace FTP
 				tFileProgress.SourceStream = File.OpenRead(sSourceFile);
 
 				tFileProgress.DestinationFile = sDestinationFile;
-				tFileProgress.DestStream = OpenWriteDelg(sDestinationFile);
+				tFileProgress.DestinationStream = OpenWriteDelg(sDestinationFile);
 
 				return ProcessFileNext(ref tFileProgress);
 			}
@@ -286,7 +286,7 @@ namespace FTP
 			}
 		}
 
-		public int ProcessFileNext(ref ClassFileProgress tFileProgress)
+		public int ProcessFileNext(ref ClassFTPFileProgress tFileProgress)
 		{
 			byte[] baData;
 			int iBytes = 0;
@@ -296,7 +296,7 @@ namespace FTP
 				if (tFileProgress.BytesLeft <= 0)
 				{
 					tFileProgress.SourceStream.Close();
-					tFileProgress.DestStream.Close();
+					tFileProgress.DestinationStream.Close();
 					return 0;
 				}
 
@@ -312,7 +312,7 @@ namespace FTP
 				iBytes = tFileProgress.SourceStream.Read(baData, 0, baData.Length);
 				if (iBytes >= 0)
 				{
-					tFileProgress.DestStream.Write(baData, 0, iBytes);
+					tFileProgress.DestinationStream.Write(baData, 0, iBytes);
 
 					tFileProgress.BytesLeft -= iBytes;
 					tFileProgress.BytesWritten += iBytes;

@@ -2157,7 +2157,7 @@ private void ProcessShredLocal()
 {
     FrmMessageBox           tMsgBox = new FrmMessageBox( Font, m_tLanguage, m_tOptions, m_tFormParent );
     FrmMessageBox.MessageBoxResult tResult = FrmMessageBox.MessageBoxResult.MBR_NONE;
-    ClassFileProgress       tProgress;
+    ClassFTPFileProgress       tProgress;
     ClassTable              tFolders = new ClassTable( m_tOptions.m_sCharset );
     String                  sMessage;
     String                  sFolderName;
@@ -2197,7 +2197,7 @@ private void ProcessShredLocal()
 
             if( m_tlFiles[ iIndex ].IsFolder == false )
             {
-                tProgress = new ClassFileProgress();
+                tProgress = new ClassFTPFileProgress();
                 lResult = m_tDirectory.ShredFileFirst( ref tProgress, m_tlFiles[ iIndex ].FilePath, m_tOptions.m_iTransferBlockSize, m_tOptions.m_iShredIterations, true, true );
                 // A positive result means more blocks remain. Zero means the shred has finished,
                 // and a negative value means it failed.
@@ -2623,7 +2623,7 @@ private void ProcessUpload()
     String                  sDestinationFolder = "";
     String                  sMessage = "";
     String                  sTargetFile = "";
-    ClassFileProgress       tProgress;
+    ClassFTPFileProgress       tProgress;
     Int32                   lResult;
     Int32                   lErrorCount = 0;
 
@@ -2680,7 +2680,7 @@ private void ProcessUpload()
 
             if( m_tlFiles[ iIndex ].IsFolder == false )
             {
-                tProgress = new ClassFileProgress();
+                tProgress = new ClassFTPFileProgress();
                 lResult = tFTP.UploadFileFirst( ref tProgress, m_tlFiles[ iIndex ].FilePath, sTargetFile, m_tOptions.m_iTransferBlockSize, true );
                 while( lResult > 0 )
                 {
@@ -2689,7 +2689,7 @@ private void ProcessUpload()
                         // On stop, both streams are closed and the server reply for the aborted
                         // transfer is read. The partial remote file is then deleted.
                         tProgress.SourceStream.Close();
-                        tProgress.DestStream.Close();
+                        tProgress.DestinationStream.Close();
                         tFTP.GetReplyDelg();
                         tFTP.DeleteFileDelg( sTargetFile );
                         break;
@@ -2925,7 +2925,7 @@ private void ProcessDownload()
     String                  sLocalFolder = "";
     String                  sMessage = "";
     String                  sTargetFile = "";
-    ClassFileProgress       tProgress;
+    ClassFTPFileProgress       tProgress;
     Int32                   lResult;
     Int32                   lErrorCount = 0;
 
@@ -2994,7 +2994,7 @@ private void ProcessDownload()
 
             if( m_tlFiles[ iIndex ].IsFolder == false )
             {
-                tProgress = new ClassFileProgress();
+                tProgress = new ClassFTPFileProgress();
                 lResult = tFTP.DownloadFileFirst( ref tProgress, m_tlFiles[ iIndex ].FilePath, sTargetFile, m_tOptions.m_iTransferBlockSize, true );
                 while( lResult > 0 )
                 {
@@ -3004,7 +3004,7 @@ private void ProcessDownload()
                     if( m_bStopProcessing == true )
                     {
                         tProgress.SourceStream.Close();
-                        tProgress.DestStream.Close();
+                        tProgress.DestinationStream.Close();
                         tFTP.GetReplyDelg();
                         m_tDirectory.DeleteFile( sTargetFile, true );
                         break;

@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class ClassDirectory { } // PLACEHOLDER, to be replaced
+}

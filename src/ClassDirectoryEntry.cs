@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class ClassDirectoryEntry { } // PLACEHOLDER, to be replaced
+}

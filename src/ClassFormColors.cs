@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class ClassFormColors { } // PLACEHOLDER, to be replaced
+}

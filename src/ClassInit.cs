@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class ClassInit { } // PLACEHOLDER, to be replaced
+}

@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class ClassItemCompare { } // PLACEHOLDER, to be replaced
+}

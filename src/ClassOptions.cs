@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class ClassOptions { } // PLACEHOLDER, to be replaced
+}

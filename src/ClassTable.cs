@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class ClassTable { } // PLACEHOLDER, to be replaced
+}

@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class FrmInfo : System.Windows.Forms.Form { } // PLACEHOLDER, to be replaced
+}

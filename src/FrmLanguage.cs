@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class FrmLanguage : System.Windows.Forms.Form { } // PLACEHOLDER, to be replaced
+}

@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class FrmMessageBox : System.Windows.Forms.Form { } // PLACEHOLDER, to be replaced
+}

@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class FrmOptions : System.Windows.Forms.Form { } // PLACEHOLDER, to be replaced
+}

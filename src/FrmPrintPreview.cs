@@ -1,0 +1,4 @@
+namespace FTP
+{
+	public class FrmPrintPreview : System.Windows.Forms.Form { } // PLACEHOLDER, to be replaced
+}
