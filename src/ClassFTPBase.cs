@@ -388,7 +388,7 @@ namespace FTP
 
 			try
 			{
-				if (tFileProgress.BytesLeft <= 0 && tFileProgress.ShredIterationsLeft > 0)
+				while (tFileProgress.BytesLeft <= 0 && tFileProgress.ShredIterationsLeft > 0)
 				{
 					tFileProgress.BytesLeft = tFileProgress.TotalBytes;
 					tFileProgress.ShredIterationsLeft--;
@@ -501,7 +501,7 @@ namespace FTP
 			sRelativePath = AddPathSeparator(GetDirectoryName(sFileName));
 			if (sBasePath != "" && sBasePath != m_sPathSeparator)
 			{
-				sRelativePath = sRelativePath.Substring(sBasePath.Length - 1, sRelativePath.Length - sBasePath.Length);
+				sRelativePath = sRelativePath.Substring(AddPathSeparator(sBasePath).Length);
 			}
 
 			if (sRelativePath != "")

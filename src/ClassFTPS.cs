@@ -120,22 +120,22 @@ namespace FTP
 
 		public bool SetFTPConnectionParameters(String sServer, String sUser, String sPassword, Int32 iPort)
 		{
-            // The client is created only once. Later calls keep the first server, user, password
-            // and port and still return true.
-            if (m_tFTPClient == null)
-            {
-				try
-				{
-					m_tFTPClient = new SftpClient(sServer, iPort, sUser, sPassword);
-                    m_tFTPSettings.FTPServer = sServer;
-                    m_tFTPSettings.FTPUser = sUser;
-                    m_tFTPSettings.FTPPassword = sPassword;
-                    m_tFTPSettings.FTPPort = iPort;
-                }
-                catch (Exception e)
+            // Every call makes a new client with these values; the previous one is closed.
+			try
+			{
+                if (m_tFTPClient != null)
                 {
-                    return false;
+                    m_tFTPClient.Dispose();
                 }
+				m_tFTPClient = new SftpClient(sServer, iPort, sUser, sPassword);
+                m_tFTPSettings.FTPServer = sServer;
+                m_tFTPSettings.FTPUser = sUser;
+                m_tFTPSettings.FTPPassword = sPassword;
+                m_tFTPSettings.FTPPort = iPort;
+            }
+            catch (Exception e)
+            {
+                return false;
             }
 
             return true;

@@ -1386,7 +1386,6 @@ public Boolean  SaveFTPFile( String sFileName )
         lPort = ClassFTPBase.CLASSFTP_PORT_DEF;
     }
     tFTPSettings.FTPPort = lPort;
-    m_bRecentFolderUpdate = true;
     for( Int32 iIndex = 0; iIndex < CbbLocalFolder.Items.Count; iIndex++ )
     {
         tFTPSettings.LocalFolders.Add( CbbLocalFolder.Items[ iIndex ].ToString() );
@@ -1692,11 +1691,11 @@ private Boolean  PerformCreateFolder()
 
     if( b_IsLocal == true )
     {
-        sFolder = CbbLocalFolder.Text;
+        sFolder = m_tDirectory.AddPathSeparator( CbbLocalFolder.Text );
     }
     else
     {
-        sFolder = CbbRemoteFolder.Text;
+        sFolder = tFTPClass.AddPathSeparator( CbbRemoteFolder.Text );
     }
 
     // *** Call Input-Dialog ***
@@ -1710,7 +1709,6 @@ private Boolean  PerformCreateFolder()
         return false;
     }
     
-    // The folder text is used as it stands, so it is expected to end with a separator.
     sName = sFolder + tInput.GetInputText();
 
     if( b_IsLocal == true )
@@ -2013,7 +2011,7 @@ private void ProcessDeleteRemote()
                         // "/pub" and file "/pub/a/b/x.txt" it records "/pub/a/b/" and "/pub/a/",
                         // then stops at "/pub". These are the folders the deletion tries to remove
                         // afterwards.
-                        while( ( sFolderName != "" )  &&  ( sFolderName != sRootFolder ) )
+                        while( ( sFolderName != "" )  &&  ( sFolderName != sRootFolder )  &&  ( sFolderName != tFTP.m_sPathSeparator ) )
                         {
                             sFolderName = tFTP.AddPathSeparator( sFolderName );
                             if( tFolders.FindValueInColumn( 0, sFolderName, ClassTable.TAB_SEARCHMODE.TAB_SEARCHMODE_NOCASE ) == -1 )
@@ -2638,7 +2636,7 @@ private void ProcessUpload()
                 // The combo box text is read through Invoke, since this runs on the worker thread.
                 // The relative path was already converted to the server's separator in
                 // PerformGetLocalFiles.
-                sDestinationFolder = CbbRemoteFolder.Text + m_tlFiles[ iIndex ].RelativePath;
+                sDestinationFolder = tFTP.AddPathSeparator( CbbRemoteFolder.Text ) + m_tlFiles[ iIndex ].RelativePath;
             } );
             // A missing destination folder is created before the upload. Failures here are not
             // checked; they show up when the upload itself fails.
@@ -2942,7 +2940,7 @@ private void ProcessDownload()
                 sLocalFolder = CbbLocalFolder.Text;
                 // The relative path was converted to local separators in PerformGetRemoteFiles.
                 // For example, local "C:\Dl\" plus relative "sub\" gives "C:\Dl\sub\".
-                sDestinationFolder = CbbLocalFolder.Text + m_tlFiles[ iIndex ].RelativePath;
+                sDestinationFolder = m_tDirectory.AddPathSeparator( CbbLocalFolder.Text ) + m_tlFiles[ iIndex ].RelativePath;
             } );
             // This first target path exists only for the containment check below. It is built
             // again after the folder is created.

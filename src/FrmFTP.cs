@@ -131,6 +131,7 @@ namespace FTP
             MenDeactivate.Checked = m_tOptions.m_bDeactivateRecent;
             MenEnableLog.Checked = m_tOptions.m_bEnableLog;
             MenArchiveLog.Checked = m_tOptions.m_bArchiveLog;
+            MenAllowMultiple.Checked = m_tOptions.m_bAllowMultipleWindows;
 
             // Check tabfolders
             if (!m_tOptions.m_bShowTabfolders)
@@ -1075,6 +1076,12 @@ namespace FTP
                 tPage2.Text = tTemp1;
                 tPage2.Tag = tTemp2;
             }
+
+            // Each child follows its Tag to the page that now shows it.
+            for (int i = 0; i < TabFolders.TabPages.Count; i++)
+            {
+                ((FrmChild)TabFolders.TabPages[i].Tag).m_tTabPage = TabFolders.TabPages[i];
+            }
         }
 
         /// <summary>
@@ -1384,7 +1391,7 @@ namespace FTP
             MenInvertSelectionRemote.Text = m_tLanguage.EntryGetString("FrmMain.MenInvertSelectionRemote", "Invert selection (remote)");
             MenClearFolderListRemote.Text = m_tLanguage.EntryGetString("FrmMain.MenClearFolderListRemote", "Clear folder list (remote)");
             MenRefreshRemote.Text = m_tLanguage.EntryGetString("FrmMain.MenRefreshRemote", "Refresh (remote)");
-            MenDownload.Text = m_tLanguage.EntryGetString("FrmMain.MenDownload", "Dpwnload");
+            MenDownload.Text = m_tLanguage.EntryGetString("FrmMain.MenDownload", "Download");
             MenView.Text = m_tLanguage.EntryGetString("FrmMain.MenView", "View");
             MenTabfolders.Text = m_tLanguage.EntryGetString("FrmMain.MenTabfolders", "Tabfolders");
             MenViewLog.Text = m_tLanguage.EntryGetString("FrmMain.MenViewLog", "View log");

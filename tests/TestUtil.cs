@@ -1,0 +1,69 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace FTP.Tests
+{
+	// Drives forms from a test: reaches private members, pumps messages and answers modal dialogs.
+	static class TestUtil
+	{
+		const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+		public static T Get<T>(object tObject, string sName)
+		{
+			return (T)tObject.GetType().GetField(sName, ALL).GetValue(tObject);
+		}
+
+		public static object Call(object tObject, string sName, params object[] taArgs)
+		{
+			return tObject.GetType().GetMethod(sName, ALL).Invoke(tObject, taArgs);
+		}
+
+		// Runs the message loop until bDone is true; false on time-out.
+		public static bool Pump(Func<bool> tDone, int iTimeoutMs = 20000)
+		{
+			Stopwatch tWatch = Stopwatch.StartNew();
+			while (!tDone())
+			{
+				if (tWatch.ElapsedMilliseconds > iTimeoutMs)
+				{
+					return false;
+				}
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+			return true;
+		}
+
+		// While the returned timer runs, every open form of type T is handed to tAnswer once
+		// it is visible; tAnswer closes it (e.g. sets DialogResult or clicks a button).
+		public static System.Windows.Forms.Timer Answer<T>(Action<T> tAnswer) where T : Form
+		{
+			System.Windows.Forms.Timer tTimer = new System.Windows.Forms.Timer { Interval = 50 };
+			tTimer.Tick += (s, e) =>
+			{
+				foreach (Form tForm in Application.OpenForms)
+				{
+					if (tForm is T && tForm.Visible && tForm.Tag as string != "answered")
+					{
+						tForm.Tag = "answered";
+						tAnswer((T)tForm);
+						break;
+					}
+				}
+			};
+			tTimer.Start();
+			return tTimer;
+		}
+
+		public static string NewTempFolder()
+		{
+			string sFolder = Path.Combine(Path.GetTempPath(), "ftptest_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(sFolder);
+			return sFolder + Path.DirectorySeparatorChar;
+		}
+	}
+}
