@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -38,18 +39,20 @@ namespace FTP.Tests
 			return true;
 		}
 
-		// While the returned timer runs, every open form of type T is handed to tAnswer once
-		// it is visible; tAnswer closes it (e.g. sets DialogResult or clicks a button).
+		// While the returned timer runs, an open form of type T is handed to tAnswer each time
+		// it is shown; tAnswer closes it (e.g. sets DialogResult or clicks a button).
 		public static System.Windows.Forms.Timer Answer<T>(Action<T> tAnswer) where T : Form
 		{
 			System.Windows.Forms.Timer tTimer = new System.Windows.Forms.Timer { Interval = 50 };
+			List<Form> tlAnswered = new List<Form>();
 			tTimer.Tick += (s, e) =>
 			{
 				foreach (Form tForm in Application.OpenForms)
 				{
-					if (tForm is T && tForm.Visible && tForm.Tag as string != "answered")
+					if (tForm is T && tForm.Visible && !tlAnswered.Contains(tForm))
 					{
-						tForm.Tag = "answered";
+						tlAnswered.Add(tForm);
+						tForm.VisibleChanged += (o, a) => tlAnswered.Remove(tForm);
 						tAnswer((T)tForm);
 						break;
 					}

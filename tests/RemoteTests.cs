@@ -1,0 +1,348 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace FTP.Tests
+{
+	// Remote jobs through a real main window and its tab, against the servers .ci/run starts.
+	// Host, ports, user and the server folder come from the FTP_TEST_* settings.
+	public class RemoteTests : IDisposable
+	{
+		static string Setting(string sName)
+		{
+			string sValue = Environment.GetEnvironmentVariable(sName);
+			Assert.False(string.IsNullOrEmpty(sValue), sName + " is not set (see README)");
+			return sValue;
+		}
+
+		private FrmFTP m_tMain;
+		private FrmChild m_tChild;
+		private string m_sRemote;
+		private string m_sLocal;
+
+		public RemoteTests()
+		{
+			m_sRemote = Setting("FTP_TEST_ROOT") + "/" + Guid.NewGuid().ToString("N") + "/";
+			Directory.CreateDirectory(m_sRemote);
+			m_sLocal = TestUtil.NewTempFolder();
+
+			m_tMain = new FrmFTP();
+			m_tMain.Show();
+			m_tChild = (FrmChild)m_tMain.MdiChildren[0];
+			Control("EdtServer").Text = Setting("FTP_TEST_HOST");
+			Control("EdtUser").Text = Setting("FTP_TEST_USER");
+			Control("EdtPassword").Text = Setting("FTP_TEST_PASSWORD");
+			Control("EdtPort").Text = Setting("FTP_TEST_PORT");
+		}
+
+		public void Dispose()
+		{
+			Client().CloseFTPConnectionDelg();
+			m_tMain.m_tOptions.DeleteAllTempFiles();
+			m_tMain.Dispose();
+			Directory.Delete(m_sRemote, true);
+			Directory.Delete(m_sLocal, true);
+		}
+
+		private Control Control(string sName)
+		{
+			return TestUtil.Get<Control>(m_tChild, sName);
+		}
+
+		private ListView Remote { get { return (ListView)Control("LisRemote"); } }
+		private ListView Local { get { return (ListView)Control("LisLocal"); } }
+
+		private ClassFTPBase Client()
+		{
+			return (ClassFTPBase)TestUtil.Call(m_tChild, "GetCurrentFTPClient");
+		}
+
+		private void Click(string sHandler)
+		{
+			TestUtil.Call(m_tChild, sHandler, null, EventArgs.Empty);
+		}
+
+		private void Connect()
+		{
+			Click("BtnConnect_Click");
+			Assert.True(TestUtil.Pump(() => Client().IsConnectedDelg() && !IsBusy()), "not connected");
+		}
+
+		private bool IsBusy()
+		{
+			Thread tThread = TestUtil.Get<Thread>(m_tChild, "m_tProcessThread");
+			return (tThread != null && tThread.IsAlive) || Client().IsScanningDelg() || ((System.Windows.Forms.Timer)TestUtil.Get<object>(m_tChild, "TimProcessing")).Enabled;
+		}
+
+		private void WaitIdle()
+		{
+			Assert.True(TestUtil.Pump(() => !IsBusy() && !((System.Windows.Forms.Timer)TestUtil.Get<object>(m_tChild, "TimRemoteScan")).Enabled
+				&& !((System.Windows.Forms.Timer)TestUtil.Get<object>(m_tChild, "TimLocalScan")).Enabled, 60000), "still busy");
+		}
+
+		private void ListRemote(string sFolder)
+		{
+			Control("CbbRemoteFolder").Text = sFolder;
+			Click("BtnRemoteFolderList_Click");
+			WaitIdle();
+		}
+
+		private void ListLocal(string sFolder)
+		{
+			m_tChild.ListFolderContent(sFolder);
+			WaitIdle();
+		}
+
+		private static string[] Names(ListView tList)
+		{
+			string[] saNames = new string[tList.Items.Count];
+			for (int i = 0; i < saNames.Length; i++)
+			{
+				saNames[i] = tList.Items[i].Text;
+			}
+			Array.Sort(saNames);
+			return saNames;
+		}
+
+		private static void Select(ListView tList, string sName)
+		{
+			tList.Focus();
+			foreach (ListViewItem tItem in tList.Items)
+			{
+				tItem.Selected = tItem.Text == sName;
+			}
+		}
+
+		private static void MakeTree(string sFolder)
+		{
+			Directory.CreateDirectory(sFolder + "sub/deep");
+			File.WriteAllText(sFolder + "top.txt", "top");
+			File.WriteAllText(sFolder + "sub/a.txt", "alpha");
+			File.WriteAllText(sFolder + "sub/deep/b.txt", "beta");
+		}
+
+		// Answers every message box with the button named sButton, and counts the boxes.
+		private System.Windows.Forms.Timer AnswerBoxes(string sButton, int[] iaCount)
+		{
+			return TestUtil.Answer<FrmMessageBox>(tBox =>
+			{
+				iaCount[0]++;
+				((Button)TestUtil.Get<Control>(tBox, sButton)).PerformClick();
+			});
+		}
+
+		[Fact]
+		public void ConnectDisconnectAndWrongPassword()
+		{
+			Connect();
+			Assert.True(TestUtil.Pump(() => Control("PctConnected").Visible));
+			int[] iaInfo = { 0 };
+			using (AnswerBoxes("BtnOK", iaInfo))
+			{
+				Click("PctConnected_DoubleClick");
+			}
+			Assert.Equal(1, iaInfo[0]);
+			Click("BtnDisconnect_Click");
+			Assert.False(Client().IsConnectedDelg());
+
+			int[] iaBoxes = { 0 };
+			using (AnswerBoxes("BtnOK", iaBoxes))
+			{
+				Control("EdtPassword").Text = "wrong";
+				Click("BtnConnect_Click");
+				Assert.True(TestUtil.Pump(() => iaBoxes[0] == 1 && !IsBusy()), "no error box");
+			}
+			Assert.False(Client().IsConnectedDelg());
+		}
+
+		[Fact]
+		public void ListFolderAndParent()
+		{
+			MakeTree(m_sRemote);
+			Connect();
+			ListRemote(m_sRemote + "sub/");
+			Assert.Equal(new[] { "a.txt", "deep" }, Names(Remote));
+
+			Click("BtnRemoteParent_Click");
+			WaitIdle();
+			Assert.Equal(m_sRemote, Control("CbbRemoteFolder").Text);
+			Assert.Equal(new[] { "sub", "top.txt" }, Names(Remote));
+
+			// Double-click: a folder is entered, a file is downloaded to a temporary file.
+			Select(Remote, "sub");
+			Click("LisRemote_DoubleClick");
+			WaitIdle();
+			Assert.Equal(new[] { "a.txt", "deep" }, Names(Remote));
+			Select(Remote, "a.txt");
+			Click("LisRemote_DoubleClick");
+			Assert.Equal("alpha", File.ReadAllText(m_tMain.m_tOptions.m_sAppDir + ClassOptions.FTP_TEMPFILE_PREFIX + "a.txt"));
+		}
+
+		[Fact]
+		public void FtpSettingsDialogSwitchesToExplicitTls()
+		{
+			MakeTree(m_sRemote);
+			using (TestUtil.Answer<FrmFTPSettings>(tDialog =>
+			{
+				((ComboBox)TestUtil.Get<Control>(tDialog, "CbbEncyrptionMode")).SelectedIndex = 2;
+				((Button)TestUtil.Get<Control>(tDialog, "BtnOK")).PerformClick();
+			}))
+			{
+				m_tChild.PerformAction(FrmChild.ActionType.FTPSettings);
+			}
+			Connect();
+			Assert.True(((ClassFTP)Client()).m_tFTPClient.IsEncrypted);
+			ListRemote(m_sRemote);
+			Assert.Equal(new[] { "sub", "top.txt" }, Names(Remote));
+		}
+
+		[Fact]
+		public void UploadFolderWithSubfolderAsksBeforeReplacing()
+		{
+			MakeTree(m_sLocal);
+			Connect();
+			ListRemote(m_sRemote.TrimEnd('/'));
+			ListLocal(m_sLocal);
+			Select(Local, "sub");
+			Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Upload));
+			WaitIdle();
+			Assert.Equal("alpha", File.ReadAllText(m_sRemote + "sub/a.txt"));
+			Assert.Equal("beta", File.ReadAllText(m_sRemote + "sub/deep/b.txt"));
+			Assert.Equal(new[] { "sub" }, Names(Remote));
+
+			// Again, with changed files: "No to all" keeps both remote files after one question.
+			File.WriteAllText(m_sLocal + "sub/a.txt", "changed");
+			File.WriteAllText(m_sLocal + "sub/deep/b.txt", "changed");
+			int[] iaBoxes = { 0 };
+			using (AnswerBoxes("BtnNoToAll", iaBoxes))
+			{
+				Select(Local, "sub");
+				m_tChild.PerformAction(FrmChild.ActionType.Upload);
+				WaitIdle();
+			}
+			Assert.Equal(1, iaBoxes[0]);
+			Assert.Equal("alpha", File.ReadAllText(m_sRemote + "sub/a.txt"));
+			Assert.Equal("beta", File.ReadAllText(m_sRemote + "sub/deep/b.txt"));
+		}
+
+		[Fact]
+		public void DownloadFolderWithSubfolder()
+		{
+			MakeTree(m_sRemote);
+			Connect();
+			ListRemote(m_sRemote.TrimEnd('/'));
+			ListLocal(m_sLocal);
+			Control("CbbLocalFolder").Text = m_sLocal.TrimEnd('/');
+			Select(Remote, "sub");
+			Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Download));
+			WaitIdle();
+			Assert.Equal("alpha", File.ReadAllText(m_sLocal + "sub/a.txt"));
+			Assert.Equal("beta", File.ReadAllText(m_sLocal + "sub/deep/b.txt"));
+			Assert.Equal(new[] { "sub" }, Names(Local));
+		}
+
+		[Fact]
+		public void RenameAndCreateFolder()
+		{
+			MakeTree(m_sRemote);
+			Connect();
+			ListRemote(m_sRemote);
+			Select(Remote, "top.txt");
+			using (TestUtil.Answer<FrmInput>(tInput => { tInput.SetInputText("renamed.txt"); tInput.DialogResult = DialogResult.OK; }))
+			{
+				Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Rename));
+			}
+			Assert.True(File.Exists(m_sRemote + "renamed.txt"));
+			Assert.False(File.Exists(m_sRemote + "top.txt"));
+
+			ListRemote(m_sRemote.TrimEnd('/'));
+			Remote.Focus();
+			using (TestUtil.Answer<FrmInput>(tInput => { tInput.SetInputText("made"); tInput.DialogResult = DialogResult.OK; }))
+			{
+				Assert.True(m_tChild.PerformAction(FrmChild.ActionType.CreateFolder));
+			}
+			WaitIdle();
+			Assert.True(Directory.Exists(m_sRemote + "made"));
+			Assert.Contains("made", Names(Remote));
+		}
+
+		[Fact]
+		public void DeleteFolderWithContent()
+		{
+			MakeTree(m_sRemote);
+			Connect();
+			ListRemote(m_sRemote);
+			Select(Remote, "sub");
+			int[] iaBoxes = { 0 };
+			using (AnswerBoxes("BtnYesToAll", iaBoxes))
+			{
+				Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Delete));
+				WaitIdle();
+			}
+			Assert.Equal(1, iaBoxes[0]);
+			Assert.False(Directory.Exists(m_sRemote + "sub"));
+			Assert.True(File.Exists(m_sRemote + "top.txt"));
+			Assert.Equal(new[] { "top.txt" }, Names(Remote));
+		}
+
+		[Fact]
+		public void ShredOverwritesAndDeletes()
+		{
+			MakeTree(m_sRemote);
+			File.WriteAllText(m_sRemote + "empty.txt", "");
+			Connect();
+			ListRemote(m_sRemote);
+			Remote.Focus();
+			foreach (ListViewItem tItem in Remote.Items)
+			{
+				tItem.Selected = tItem.Text.EndsWith(".txt");
+			}
+			int[] iaBoxes = { 0 };
+			using (AnswerBoxes("BtnYesToAll", iaBoxes))
+			{
+				Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Shred));
+				WaitIdle();
+			}
+			Assert.False(File.Exists(m_sRemote + "top.txt"));
+			Assert.False(File.Exists(m_sRemote + "empty.txt"));
+			Assert.True(Directory.Exists(m_sRemote + "sub"));
+		}
+
+		[Fact]
+		public void SftpListsAndTransfersAfterUseSftpClient()
+		{
+			MakeTree(m_sRemote);
+			Control("EdtPort").Text = Setting("SFTP_TEST_PORT");
+			using (TestUtil.Answer<FrmFTPSettings>(tDialog =>
+			{
+				((CheckBox)TestUtil.Get<Control>(tDialog, "ChkUseSFTP")).Checked = true;
+				((Button)TestUtil.Get<Control>(tDialog, "BtnOK")).PerformClick();
+			}))
+			{
+				m_tChild.PerformAction(FrmChild.ActionType.FTPSettings);
+			}
+			Assert.IsType<ClassFTPS>(Client());
+
+			// A wrong password first: the corrected one must be used by the next connect.
+			Control("EdtPassword").Text = "wrong";
+			int[] iaBoxes = { 0 };
+			using (AnswerBoxes("BtnOK", iaBoxes))
+			{
+				Click("BtnConnect_Click");
+				Assert.True(TestUtil.Pump(() => iaBoxes[0] == 1 && !IsBusy()), "no error box");
+			}
+			Control("EdtPassword").Text = Setting("FTP_TEST_PASSWORD");
+			Connect();
+
+			ListRemote(m_sRemote);
+			Assert.Equal(new[] { "sub", "top.txt" }, Names(Remote));
+			ListLocal(m_sLocal);
+			Select(Remote, "sub");
+			m_tChild.PerformAction(FrmChild.ActionType.Download);
+			WaitIdle();
+			Assert.Equal("beta", File.ReadAllText(m_sLocal + "sub/deep/b.txt"));
+		}
+	}
+}
