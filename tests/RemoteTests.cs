@@ -42,6 +42,7 @@ namespace FTP.Tests
 			Client().CloseFTPConnectionDelg();
 			m_tMain.m_tOptions.DeleteAllTempFiles();
 			m_tMain.Dispose();
+			FinalizeBetweenTestsAttribute.Settle();
 			Directory.Delete(m_sRemote, true);
 			Directory.Delete(m_sLocal, true);
 		}
@@ -206,8 +207,11 @@ namespace FTP.Tests
 			ListRemote(m_sRemote.TrimEnd('/'));
 			ListLocal(m_sLocal);
 			Select(Local, "sub");
+			m_tMain.m_tOptions.m_bEnableLog = true;
 			Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Upload));
 			WaitIdle();
+			m_tMain.m_tOptions.m_bEnableLog = false;
+			Assert.Contains(m_sLocal + "sub/deep/b.txt -> " + m_sRemote + "sub/deep/b.txt => OK.", File.ReadAllText(m_tMain.m_tOptions.m_sLogFile));
 			Assert.Equal("alpha", File.ReadAllText(m_sRemote + "sub/a.txt"));
 			Assert.Equal("beta", File.ReadAllText(m_sRemote + "sub/deep/b.txt"));
 			Assert.Equal(new[] { "sub" }, Names(Remote));
