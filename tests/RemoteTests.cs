@@ -65,10 +65,16 @@ namespace FTP.Tests
 			TestUtil.Call(m_tChild, sHandler, null, EventArgs.Empty);
 		}
 
+		// A failed connect shows an error box: it is answered, and the test fails instead of waiting.
 		private void Connect()
 		{
-			Click("BtnConnect_Click");
-			Assert.True(TestUtil.Pump(() => Client().IsConnectedDelg() && !IsBusy()), "not connected");
+			int[] iaBoxes = { 0 };
+			using (AnswerBoxes("BtnOK", iaBoxes))
+			{
+				Click("BtnConnect_Click");
+				Assert.True(TestUtil.Pump(() => (Client().IsConnectedDelg() || iaBoxes[0] > 0) && !IsBusy()));
+			}
+			Assert.True(Client().IsConnectedDelg(), "not connected");
 		}
 
 		private bool IsBusy()
