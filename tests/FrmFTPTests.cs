@@ -50,6 +50,7 @@ namespace FTP.Tests
 				using (FrmFTP tMain = new FrmFTP())
 				{
 					tMain.Show();
+					tMain.m_tOptions.m_bAutoConnectList = false;
 					DataObject tData = new DataObject(DataFormats.FileDrop, new[] { sProfile });
 					tMain.FrmFTP_DragDrop(tMain, new DragEventArgs(tData, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 					FrmChild tChild = (FrmChild)tMain.ActiveMdiChild;

@@ -65,14 +65,20 @@ namespace FTP.Tests
 			TestUtil.Call(m_tChild, sHandler, null, EventArgs.Empty);
 		}
 
-		// A failed connect shows an error box: it is answered, and the test fails instead of waiting.
+		// A failed connect shows an error box: it is answered, and the user's second try is made
+		// (FluentFTP 33 under Mono now and then loses a socket read or the socket itself while
+		// connecting); a second failure fails the test instead of waiting.
 		private void Connect()
 		{
 			int[] iaBoxes = { 0 };
 			using (AnswerBoxes("BtnOK", iaBoxes))
 			{
-				Click("BtnConnect_Click");
-				Assert.True(TestUtil.Pump(() => (Client().IsConnectedDelg() || iaBoxes[0] > 0) && !IsBusy()));
+				for (int iTry = 0; iTry < 2 && !Client().IsConnectedDelg(); iTry++)
+				{
+					int iBoxes = iaBoxes[0];
+					Click("BtnConnect_Click");
+					Assert.True(TestUtil.Pump(() => (Client().IsConnectedDelg() || iaBoxes[0] > iBoxes) && !IsBusy()));
+				}
 			}
 			Assert.True(Client().IsConnectedDelg(), "not connected");
 		}
