@@ -1954,6 +1954,11 @@ private void ProcessDeleteRemote()
         // thread. The trailing separator is removed so the root compares equal to the folder names
         // produced in the walk below.
         sRootFolder = tFTP.RemoveTrailingPathSeparator( CbbRemoteFolder.Text );
+        // An empty box lists the server's start folder, the folder that holds the selected items.
+        if( sRootFolder == "" )
+        {
+            sRootFolder = tFTP.GetDirectoryName( m_tlFiles[ 0 ].FilePath );
+        }
     } );
 
     for( Int32 iIndex = 0; iIndex < m_tlFiles.Count; iIndex++ )
@@ -2011,7 +2016,7 @@ private void ProcessDeleteRemote()
                         // "/pub" and file "/pub/a/b/x.txt" it records "/pub/a/b/" and "/pub/a/",
                         // then stops at "/pub". These are the folders the deletion tries to remove
                         // afterwards.
-                        while( ( sFolderName != "" )  &&  ( sFolderName != sRootFolder )  &&  ( sFolderName != tFTP.m_sPathSeparator ) )
+                        while( ( sFolderName != "" )  &&  ( sFolderName != sRootFolder ) )
                         {
                             sFolderName = tFTP.AddPathSeparator( sFolderName );
                             if( tFolders.FindValueInColumn( 0, sFolderName, ClassTable.TAB_SEARCHMODE.TAB_SEARCHMODE_NOCASE ) == -1 )

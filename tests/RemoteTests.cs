@@ -285,22 +285,36 @@ namespace FTP.Tests
 		}
 
 		[Fact]
-		public void DeleteFolderWithContent()
+		public void DeleteFolderWithContentInServerStartFolder()
 		{
-			MakeTree(m_sRemote);
-			Connect();
-			ListRemote(m_sRemote);
-			Select(Remote, "sub");
-			int[] iaBoxes = { 0 };
-			using (AnswerBoxes("BtnYesToAll", iaBoxes))
+			// An empty folder box lists the server's start folder, the test user's home that
+			// holds FTP_TEST_ROOT; the deletion must stop there.
+			string sName = Path.GetFileName(m_sRemote.TrimEnd('/'));
+			string sFolder = Path.GetDirectoryName(Setting("FTP_TEST_ROOT")) + "/" + sName + "/";
+			try
 			{
-				Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Delete));
-				WaitIdle();
+				MakeTree(sFolder);
+				Connect();
+				ListRemote("");
+				Select(Remote, sName);
+				int[] iaBoxes = { 0 };
+				using (AnswerBoxes("BtnYesToAll", iaBoxes))
+				{
+					Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Delete));
+					WaitIdle();
+				}
+				Assert.Equal(1, iaBoxes[0]);
+				Assert.False(Directory.Exists(sFolder));
+				Assert.True(Directory.Exists(m_sRemote));
+				Assert.DoesNotContain(sName, Names(Remote));
 			}
-			Assert.Equal(1, iaBoxes[0]);
-			Assert.False(Directory.Exists(m_sRemote + "sub"));
-			Assert.True(File.Exists(m_sRemote + "top.txt"));
-			Assert.Equal(new[] { "top.txt" }, Names(Remote));
+			finally
+			{
+				if (Directory.Exists(sFolder))
+				{
+					Directory.Delete(sFolder, true);
+				}
+			}
 		}
 
 		[Fact]
