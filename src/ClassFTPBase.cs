@@ -189,6 +189,11 @@ namespace FTP
 				}
 			}
 
+			if (iRetVal == 0)
+			{
+				GetReplyDelg();
+			}
+
 			return (iRetVal == 0);
 		}
 

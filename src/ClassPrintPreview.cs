@@ -108,9 +108,9 @@ namespace FTP
 			int itHelp = 0;
 			int itPageCount = 1;
 
-			// Counts pages of 40 rows each, with at least one page even for an empty table.
-			// Example: 81 rows gives 3 pages.
-			while (m_tDataTable.GetRows() > (itHelp + CPPRV_LINECOUNT))
+			// Counts pages of 40 data rows each, with at least one page even for an empty table.
+			// Row 0 is the header drawn on every page. Example: 81 data rows gives 3 pages.
+			while ((m_tDataTable.GetRows() - 1) > (itHelp + CPPRV_LINECOUNT))
 			{
 				itHelp += CPPRV_LINECOUNT;
 				itPageCount++;

@@ -807,7 +807,7 @@ private void  LisLocal_DoubleClick( System.Object sender, EventArgs e )
 
             if( File.Exists( sFilePath ) == true )
             {
-                Process.Start( sFilePath );
+                m_tOptions.StartProcess( sFilePath );
             }
             else if( Directory.Exists( sFilePath ) == true )
             {
@@ -2254,7 +2254,7 @@ private void ProcessShredLocal()
         sFolderName = tFolders.GetValue( 0, lRow );
         if( sFolderName != "" )
         {
-            m_tDirectory.DeleteDirectory( sFolderName, true );
+            m_tDirectory.DeleteDirectory( sFolderName, false );
         }
     }
 
@@ -3242,6 +3242,15 @@ private void  PerformSwitchLayout()
         PnlLocal.Dock = DockStyle.Top;
     }
     SptMain.Dock = PnlLocal.Dock;
+    // Mono keeps the splitter's designer size when its Dock changes, so its thickness is set again.
+    if( m_bVerticalLayout == true )
+    {
+        SptMain.Width = 4;
+    }
+    else
+    {
+        SptMain.Height = 4;
+    }
 
     SizePanels();
 }

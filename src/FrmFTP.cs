@@ -1132,11 +1132,19 @@ namespace FTP
                         bLoadSuccess = LoadMDIChild(sFileName, tChild);
                         if (!bLoadSuccess)
                         {
+                            if (bCreatedChild)
+                            {
+                                tChild.Dispose();
+                            }
                             return null;
                         }
                     }
                     else
                     {
+                        if (bCreatedChild)
+                        {
+                            tChild.Dispose();
+                        }
                         ShowMDIChild(tActiveChild);
                         return null;
                     }

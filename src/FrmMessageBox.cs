@@ -146,6 +146,7 @@ namespace FTP
             this.Text = sTitle;
             this.LblMessage.Text = sMessage;
             this.AcceptButton = tlButtons[0];
+            this.ActiveControl = tlButtons[0];
             this.CancelButton = tlButtons[tlButtons.Count - 1];
 
             // Message size, then window size, then the buttons centered below the message

@@ -77,6 +77,37 @@ namespace FTP.Tests
 		}
 
 		[Fact]
+		public void LocalShredOfFolderKeepsTheFileAnsweredNo()
+		{
+			string sFolder = TestUtil.NewTempFolder();
+			try
+			{
+				Directory.CreateDirectory(sFolder + "sub");
+				File.WriteAllText(sFolder + "sub/keep.txt", "kept");
+				File.WriteAllText(sFolder + "sub/gone.txt", "x");
+				RunOnLocalList(sFolder, 1, (tChild, tList) =>
+				{
+					System.Windows.Forms.Timer tTimer = TestUtil.Answer<FrmMessageBox>(tBox =>
+					{
+						bool bKeep = TestUtil.Get<Label>(tBox, "LblMessage").Text.Contains("keep.txt");
+						TestUtil.Get<Button>(tBox, bKeep ? "BtnNo" : "BtnYes").PerformClick();
+					});
+					tList.Items[0].Selected = true;
+					Assert.True(tChild.PerformAction(FrmChild.ActionType.Shred));
+					Assert.True(TestUtil.Pump(() => !TestUtil.Get<Thread>(tChild, "m_tProcessThread").IsAlive));
+					tTimer.Dispose();
+
+					Assert.Equal(new[] { sFolder + "sub/keep.txt" }, Directory.GetFiles(sFolder + "sub"));
+					Assert.Equal("kept", File.ReadAllText(sFolder + "sub/keep.txt"));
+				});
+			}
+			finally
+			{
+				Directory.Delete(sFolder, true);
+			}
+		}
+
+		[Fact]
 		public void LocalRenameAsksForTheNewName()
 		{
 			string sFolder = TestUtil.NewTempFolder();

@@ -48,7 +48,7 @@ namespace FTP.Tests
 		}
 
 		[Fact]
-		public void ListOf81RowsPreviewsAndPrintsAsThreePages()
+		public void ListOf80FilesPreviewsAndPrintsAsTwoPages()
 		{
 			string sFolder = TestUtil.NewTempFolder();
 			try
@@ -85,8 +85,8 @@ namespace FTP.Tests
 					tChild.PerformAction(FrmChild.ActionType.Print);
 					tTimer.Dispose();
 
-					Assert.EndsWith("3 / 3", sPage);
-					Assert.Equal(3, iPrinted);
+					Assert.EndsWith("2 / 2", sPage);
+					Assert.Equal(2, iPrinted);
 				}
 			}
 			finally

@@ -58,6 +58,9 @@ namespace FTP.Tests
 					Assert.Equal("ftp.example.org", TestUtil.Get<Control>(tChild, "EdtServer").Text);
 					Assert.Equal("secret", TestUtil.Get<Control>(tChild, "EdtPassword").Text);
 					Assert.Equal("2100", TestUtil.Get<Control>(tChild, "EdtPort").Text);
+					// Dropped again: the open tab is shown and no hidden window is left behind
+					tMain.FrmFTP_DragDrop(tMain, new DragEventArgs(tData, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+					Assert.Equal(2, tMain.MdiChildren.Length);
 					tMain.Close();
 				}
 				using (FrmFTP tMain = new FrmFTP())
