@@ -1190,6 +1190,10 @@ namespace FTP
             }
             catch (Exception)
             {
+                if (bCreatedChild)
+                {
+                    tChild.Dispose();
+                }
                 return null;
             }
 

@@ -61,6 +61,12 @@ namespace FTP.Tests
 					// Dropped again: the open tab is shown and no hidden window is left behind
 					tMain.FrmFTP_DragDrop(tMain, new DragEventArgs(tData, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 					Assert.Equal(2, tMain.MdiChildren.Length);
+					// A file that is no profile opens nothing and leaves no hidden window either
+					string sBadFile = sFolder + "bad" + ClassOptions.FTP_EXTENSION;
+					File.WriteAllText(sBadFile, "this is no profile");
+					tData = new DataObject(DataFormats.FileDrop, new[] { sBadFile });
+					tMain.FrmFTP_DragDrop(tMain, new DragEventArgs(tData, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+					Assert.Equal(2, tMain.MdiChildren.Length);
 					tMain.Close();
 				}
 				using (FrmFTP tMain = new FrmFTP())
