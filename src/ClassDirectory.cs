@@ -135,6 +135,7 @@ namespace FTP
 					if (m_tThread.IsAlive)
 					{
 						m_tThread.Abort();
+						m_tThread.Join();
 					}
 					m_tThread = null;
 				}

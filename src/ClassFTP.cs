@@ -597,8 +597,10 @@ namespace FTP
                     {
                         // On .NET Framework, Abort raises ThreadAbortException in the scan thread.
                         // The catch in ProcessFTPListing cannot stop it, because it is raised
-                        // again at the end of that catch.
+                        // again at the end of that catch. The thread is waited for, so it adds
+                        // nothing to the list cleared below.
                         m_tThread.Abort();
+                        m_tThread.Join();
                     }
                     m_tThread = null;
                 }
@@ -850,8 +852,7 @@ namespace FTP
                 return "";
             }
             sInfo += "Host: " + m_tFTPClient.Host + ", Port: " + m_tFTPClient.Port.ToString() + CLASSFTP_LINEFFED;
-            // The password appears here as entered.
-            sInfo += "User: " + m_tFTPClient.Credentials.UserName + ", Password: " + m_tFTPClient.Credentials.Password + CLASSFTP_LINEFFED;
+            sInfo += "User: " + m_tFTPClient.Credentials.UserName + CLASSFTP_LINEFFED;
             sInfo += "System type: " + m_tFTPClient.SystemType + CLASSFTP_LINEFFED;
             sInfo += "Server OS: " + m_tFTPClient.ServerOS.ToString() + ", Server type: " + m_tFTPClient.ServerType.ToString() + CLASSFTP_LINEFFED;
             sInfo += "Encryption: " + m_tFTPClient.EncryptionMode.ToString() + ", SslProctocols: " + m_tFTPClient.SslProtocols.ToString() + CLASSFTP_LINEFFED;
@@ -880,7 +881,7 @@ namespace FTP
             tFTPSettings.FTPEncrytionMode = m_tFTPClient.EncryptionMode;
             tFTPSettings.FTPSslProtocols = m_tFTPClient.SslProtocols;
             tFTPSettings.FTPDataConnectionType = m_tFTPClient.DataConnectionType;
-            tFTPSettings.FTPEncoding = m_tFTPClient.Encoding.BodyName;
+            tFTPSettings.FTPEncoding = m_tFTPClient.Encoding.WebName;
             tFTPSettings.FTPAutoConnect = m_bFTPAutoConnect;
             // Always false for this FTP back end.
             tFTPSettings.FTPUseSFTP = false;

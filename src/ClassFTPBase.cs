@@ -84,6 +84,9 @@ namespace FTP
 		public bool m_bIsSFTPClient;
 		public bool m_bReconnectNeeded;
 
+		// One generator for all shred blocks; one made per block repeats its seed within a clock tick.
+		private Random m_tRandom = new Random();
+
 		public SetCharsetBase SetCharsetDelg;
 		public SetClientCharsetBase SetClientCharsetDelg;
 		public GetCharsetBase GetCharsetDelg;
@@ -254,6 +257,7 @@ namespace FTP
 			}
 			catch (Exception)
 			{
+				tFileProgress.SourceStream?.Close();
 				return -1;
 			}
 		}
@@ -315,6 +319,11 @@ namespace FTP
 				}
 
 				iBytes = tFileProgress.SourceStream.Read(baData, 0, baData.Length);
+				// A source that ends while bytes are still expected is a failed transfer.
+				if (iBytes == 0)
+				{
+					throw new EndOfStreamException();
+				}
 				if (iBytes >= 0)
 				{
 					tFileProgress.DestinationStream.Write(baData, 0, iBytes);
@@ -327,6 +336,9 @@ namespace FTP
 			}
 			catch (Exception)
 			{
+				// A failed transfer leaves neither the file nor the data connection open.
+				tFileProgress.SourceStream?.Close();
+				tFileProgress.DestinationStream?.Close();
 				return -1;
 			}
 		}
@@ -389,7 +401,6 @@ namespace FTP
 		public int ShredFileNext(ref ClassFTPFileProgress tFileProgress)
 		{
 			byte[] baData;
-			Random tRandom = new Random();
 
 			try
 			{
@@ -434,7 +445,7 @@ namespace FTP
 				{
 					for (int iByte = 0; iByte < baData.Length; iByte++)
 					{
-						baData[iByte] = (byte)tRandom.Next(256);
+						baData[iByte] = (byte)m_tRandom.Next(256);
 					}
 				}
 
@@ -446,6 +457,7 @@ namespace FTP
 			}
 			catch (Exception)
 			{
+				tFileProgress.SourceStream?.Close();
 				return -1;
 			}
 		}

@@ -462,8 +462,8 @@ namespace FTP
 					return false;
 				}
 
-                // Exists is true for files too, so this does not confirm the path is a directory.
-                bExists = m_tFTPClient.Exists(sFolder);
+                // Exists is true for files too, so the attributes confirm a directory.
+                bExists = m_tFTPClient.Exists(sFolder) && m_tFTPClient.GetAttributes(sFolder).IsDirectory;
             }
             catch (Exception e)
             {
@@ -487,6 +487,7 @@ namespace FTP
                         // Aborts a previous scan before the shared list is cleared, so two threads
                         // never fill m_tlFiles at once.
                         m_tThread.Abort();
+                        m_tThread.Join();
                     }
                     m_tThread = null;
                 }
@@ -700,8 +701,7 @@ namespace FTP
 			}
 
             sResult += "Host: " + m_tFTPSettings.FTPServer + ", Port: " + m_tFTPSettings.FTPPort.ToString() + CLASSFTP_LINEFFED;
-            // The password is included in the returned text.
-            sResult += "User: " + m_tFTPSettings.FTPUser + ", Password: " + m_tFTPSettings.FTPPassword +  CLASSFTP_LINEFFED;
+            sResult += "User: " + m_tFTPSettings.FTPUser + CLASSFTP_LINEFFED;
             sResult += "Server Version: " + m_tFTPClient.ConnectionInfo.ServerVersion;
 			return sResult;
 		}

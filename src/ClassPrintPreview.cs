@@ -170,6 +170,7 @@ namespace FTP
 
             if (m_bAddPageNumbers)
             {
+				tFont.Dispose();
 				tFont = new Font(m_tFont.Name, m_iGraphicHeight * CPPRV_HEADERPAGES_FONT_PERC, m_tFont.Style, GraphicsUnit.Pixel);
                 // Shown as "(current / total)", right-aligned against the border gap.
                 sString = "(" + m_iCurrentPageIndex.ToString() + " / " + this.GetPageCount().ToString() +")";
@@ -179,6 +180,9 @@ namespace FTP
                 m_tGraphic.DrawString(sString, tFont, tHeadlineBrush, m_iGraphicWidth - itBorderGap - iStringWidth, (m_iGraphicHeight / iBorderWidth)-((m_iGraphicHeight/45)*2));
 
             }
+			tFont.Dispose();
+			tHeadlineBrush.Dispose();
+			tLinePen.Dispose();
 		}
 
 		public int DrawTable(int iStartRow)
@@ -221,7 +225,7 @@ namespace FTP
             for (itCountHelp = 0; itCountHelp <= CPPRV_LINECOUNT; itCountHelp++)
             {
                 itStartXPos = itBorderGap;
-                itStartYPos = rRectangle.Top + (itCountHelp * (rRectangle.Height / CPPRV_LINECOUNT)) + 1;
+                itStartYPos = rRectangle.Top + (itCountHelp * itLineHeight) + 1;
                 for (int iCol = 0; iCol < m_tDataTable.GetColumns(); iCol++)
                 {
                     ++itStartXPos;
@@ -292,7 +296,7 @@ namespace FTP
             for (int iRow = 0; iRow <= CPPRV_LINECOUNT + 1; iRow++)
             {
                 itStartXPos = itBorderGap;
-                itStartYPos = rRectangle.Top + (iRow * (rRectangle.Height / CPPRV_LINECOUNT));
+                itStartYPos = rRectangle.Top + (iRow * itLineHeight);
 
                 pStart = new Point(itStartXPos, itStartYPos);
                 itStartXPos = m_iGraphicWidth - itBorderGap;
@@ -324,8 +328,12 @@ namespace FTP
 				// lines already drawn there. It is widened by 1 to 2 pixels so the edge lines are
 				// covered too.
 				rRectangle = new Rectangle(itBorderGap - 1, (m_iGraphicHeight / itBorderWidth) + itBorderGap + ((itCountHelp + 1) * itLineHeight) + 1, m_iGraphicWidth - 2 * itBorderGap + 2, itLineHeight * (CPPRV_LINECOUNT - itCountHelp) + 2);
-				m_tGraphic.FillRectangle(new SolidBrush(Color.White), rRectangle);
+				m_tGraphic.FillRectangle(Brushes.White, rRectangle);
 			}
+			tFormat.Dispose();
+			tFont.Dispose();
+			tFntBrush.Dispose();
+			tLinePen.Dispose();
 			// Returns the next row index to draw. The caller passes it as iStartRow for the
 			// following page.
 			return itIndex;

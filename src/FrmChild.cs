@@ -2222,6 +2222,11 @@ private void ProcessShredLocal()
 
                     lResult = m_tDirectory.ShredFileNext( ref tProgress );
                 }
+                // The stop flag ends the whole loop here, not just the current file.
+                if( m_bStopProcessing == true )
+                {
+                    break;
+                }
                 if( lResult < 0 )
                 {
                     // The exception sends the failure to the catch below, which logs the file as
@@ -2391,6 +2396,11 @@ private void ProcessShredRemote()
 
                     lResult = tFTP.ShredFileNext( ref tProgress );
                 }
+                // The stop flag ends the whole loop here, not just the current file.
+                if( m_bStopProcessing == true )
+                {
+                    break;
+                }
                 if( lResult < 0 )
                 {
                     // A negative result is thrown so the catch logs the file as failed and counts
@@ -2416,11 +2426,11 @@ private void ProcessShredRemote()
 
     tFolders.TableSort( 0, false, false, false );
     // Folders are removed after all files. Empty cells from the table's spare trailing row are
-    // skipped.
+    // skipped. After a stop they stay, since removing one removes the files not yet shredded.
     for( Int32 lRow = 0; lRow < tFolders.GetRows(); lRow++ )
     {
         sFolderName = tFolders.GetValue( 0, lRow );
-        if( sFolderName != "" )
+        if( ( sFolderName != "" )  &&  ( m_bStopProcessing == false ) )
         {
             tFTP.DeleteDirectoryDelg( sFolderName );
         }

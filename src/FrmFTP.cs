@@ -953,11 +953,11 @@ namespace FTP
                 {
                     // Start the drag&drop operation
                     TabFolders.DoDragDrop(tab, System.Windows.Forms.DragDropEffects.All);
+
+                    // Once the drag operation is completed, reset the starting point
+                    m_tTabDragStartPosition = System.Drawing.Point.Empty;
                 }
             }
-
-            // Once the drag operation is completed, reset the starting point
-            m_tTabDragStartPosition = System.Drawing.Point.Empty;
         }
 
         /// <summary>

@@ -108,6 +108,40 @@ namespace FTP.Tests
 		}
 
 		[Fact]
+		public void LocalShredStopEndsTheWholeShred()
+		{
+			string sFolder = TestUtil.NewTempFolder();
+			try
+			{
+				File.WriteAllBytes(sFolder + "a.bin", new byte[1 << 20]);
+				File.WriteAllText(sFolder + "b.txt", "kept");
+				RunOnLocalList(sFolder, 2, (tChild, tList) =>
+				{
+					ClassOptions tOptions = TestUtil.Get<ClassOptions>(tChild, "m_tOptions");
+					int iBlockSize = tOptions.m_iTransferBlockSize;
+					tOptions.m_iTransferBlockSize = 1024;
+					System.Windows.Forms.Timer tTimer = TestUtil.Answer<FrmMessageBox>(tBox => TestUtil.Get<Button>(tBox, "BtnYesToAll").PerformClick());
+					foreach (ListViewItem tItem in tList.Items)
+					{
+						tItem.Selected = true;
+					}
+					Assert.True(tChild.PerformAction(FrmChild.ActionType.Shred));
+					Assert.True(TestUtil.Pump(() => TestUtil.Get<Label>(tChild, "LblProcessing").Text.Contains("a.bin")));
+					TestUtil.Call(tChild, "BtnStop_Click", null, EventArgs.Empty);
+					tTimer.Dispose();
+					tOptions.m_iTransferBlockSize = iBlockSize;
+
+					Assert.False(File.Exists(sFolder + "a.bin"));
+					Assert.Equal("kept", File.ReadAllText(sFolder + "b.txt"));
+				});
+			}
+			finally
+			{
+				Directory.Delete(sFolder, true);
+			}
+		}
+
+		[Fact]
 		public void LocalRenameAsksForTheNewName()
 		{
 			string sFolder = TestUtil.NewTempFolder();

@@ -146,17 +146,29 @@ namespace FTP.Tests
 			});
 		}
 
+		// The text of the box that a double-click on the connected indicator shows.
+		private string ServerInformation()
+		{
+			string sText = "";
+			using (TestUtil.Answer<FrmMessageBox>(tBox =>
+			{
+				sText = TestUtil.Get<Label>(tBox, "LblMessage").Text;
+				TestUtil.Get<Button>(tBox, "BtnOK").PerformClick();
+			}))
+			{
+				Click("PctConnected_DoubleClick");
+			}
+			return sText;
+		}
+
 		[Fact]
 		public void ConnectDisconnectAndWrongPassword()
 		{
 			Connect();
 			Assert.True(TestUtil.Pump(() => Control("PctConnected").Visible));
-			int[] iaInfo = { 0 };
-			using (AnswerBoxes("BtnOK", iaInfo))
-			{
-				Click("PctConnected_DoubleClick");
-			}
-			Assert.Equal(1, iaInfo[0]);
+			string sInfo = ServerInformation();
+			Assert.Contains("User: " + Setting("FTP_TEST_USER"), sInfo);
+			Assert.DoesNotContain(Setting("FTP_TEST_PASSWORD"), sInfo);
 			Click("BtnDisconnect_Click");
 			Assert.False(Client().IsConnectedDelg());
 
@@ -200,11 +212,18 @@ namespace FTP.Tests
 			using (TestUtil.Answer<FrmFTPSettings>(tDialog =>
 			{
 				((ComboBox)TestUtil.Get<Control>(tDialog, "CbbEncyrptionMode")).SelectedIndex = 2;
+				TestUtil.Get<Control>(tDialog, "CbbEncoding").Text = "windows-1252";
 				((Button)TestUtil.Get<Control>(tDialog, "BtnOK")).PerformClick();
 			}))
 			{
 				m_tChild.PerformAction(FrmChild.ActionType.FTPSettings);
 			}
+			// Opened again and confirmed, the dialog keeps the charset.
+			using (TestUtil.Answer<FrmFTPSettings>(tDialog => ((Button)TestUtil.Get<Control>(tDialog, "BtnOK")).PerformClick()))
+			{
+				m_tChild.PerformAction(FrmChild.ActionType.FTPSettings);
+			}
+			Assert.Equal(1252, ((ClassFTP)Client()).m_tFTPClient.Encoding.CodePage);
 			Connect();
 			Assert.True(((ClassFTP)Client()).m_tFTPClient.IsEncrypted);
 			ListRemote(m_sRemote);
@@ -338,6 +357,23 @@ namespace FTP.Tests
 			Assert.False(File.Exists(m_sRemote + "top.txt"));
 			Assert.False(File.Exists(m_sRemote + "empty.txt"));
 			Assert.True(Directory.Exists(m_sRemote + "sub"));
+
+			// Stop while the first file of a folder is shredded: the rest of the folder stays.
+			File.WriteAllBytes(m_sRemote + "sub/a.bin", new byte[1 << 20]);
+			int iBlockSize = m_tMain.m_tOptions.m_iTransferBlockSize;
+			m_tMain.m_tOptions.m_iTransferBlockSize = 1024;
+			Select(Remote, "sub");
+			using (AnswerBoxes("BtnYesToAll", iaBoxes))
+			{
+				Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Shred));
+				Assert.True(TestUtil.Pump(() => Control("LblProcessing").Text.Contains("a.bin")));
+				Click("BtnStop_Click");
+				WaitIdle();
+			}
+			m_tMain.m_tOptions.m_iTransferBlockSize = iBlockSize;
+			Assert.False(File.Exists(m_sRemote + "sub/a.bin"));
+			Assert.Equal("alpha", File.ReadAllText(m_sRemote + "sub/a.txt"));
+			Assert.Equal("beta", File.ReadAllText(m_sRemote + "sub/deep/b.txt"));
 		}
 
 		[Fact]
@@ -365,6 +401,7 @@ namespace FTP.Tests
 			}
 			Control("EdtPassword").Text = Setting("FTP_TEST_PASSWORD");
 			Connect();
+			Assert.DoesNotContain(Setting("FTP_TEST_PASSWORD"), ServerInformation());
 
 			ListRemote(m_sRemote);
 			Assert.Equal(new[] { "sub", "top.txt" }, Names(Remote));
