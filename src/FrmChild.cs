@@ -1386,6 +1386,7 @@ public Boolean  SaveFTPFile( String sFileName )
         lPort = ClassFTPBase.CLASSFTP_PORT_DEF;
     }
     tFTPSettings.FTPPort = lPort;
+    m_bRecentFolderUpdate = true;
     for( Int32 iIndex = 0; iIndex < CbbLocalFolder.Items.Count; iIndex++ )
     {
         tFTPSettings.LocalFolders.Add( CbbLocalFolder.Items[ iIndex ].ToString() );
@@ -1394,6 +1395,7 @@ public Boolean  SaveFTPFile( String sFileName )
     {
         tFTPSettings.RemoteFolders.Add( CbbRemoteFolder.Items[ iIndex ].ToString() );
     }
+    m_bRecentFolderUpdate = false;
     bResult = tFTPSettings.SaveFTPSettings( sFileName );
 
     if( bResult == true )
@@ -2342,6 +2344,7 @@ private void ProcessShredRemote()
     String                  sFolderName;
     Int32                   lResult;
     Int32                   lErrorCount = 0;
+    Boolean                 bFilesLeft = false;
 
     m_tOptions.BeginLogFile( "Shredding process (remote):" );
 
@@ -2364,10 +2367,12 @@ private void ProcessShredRemote()
                 } );
                 if( tResult == FrmMessageBox.MessageBoxResult.MBR_CANCEL )
                 {
+                    bFilesLeft = true;
                     break;
                 }
                 if( tResult == FrmMessageBox.MessageBoxResult.MBR_NO )
                 {
+                    bFilesLeft = true;
                     continue;
                 }
             }
@@ -2399,6 +2404,7 @@ private void ProcessShredRemote()
                 // The stop flag ends the whole loop here, not just the current file.
                 if( m_bStopProcessing == true )
                 {
+                    bFilesLeft = true;
                     break;
                 }
                 if( lResult < 0 )
@@ -2426,11 +2432,12 @@ private void ProcessShredRemote()
 
     tFolders.TableSort( 0, false, false, false );
     // Folders are removed after all files. Empty cells from the table's spare trailing row are
-    // skipped. After a stop they stay, since removing one removes the files not yet shredded.
+    // skipped. Removing a folder removes its content too, so folders stay when a file was left
+    // unshredded (No, Cancel or Stop).
     for( Int32 lRow = 0; lRow < tFolders.GetRows(); lRow++ )
     {
         sFolderName = tFolders.GetValue( 0, lRow );
-        if( ( sFolderName != "" )  &&  ( m_bStopProcessing == false ) )
+        if( ( sFolderName != "" )  &&  ( bFilesLeft == false ) )
         {
             tFTP.DeleteDirectoryDelg( sFolderName );
         }

@@ -374,6 +374,20 @@ namespace FTP.Tests
 			Assert.False(File.Exists(m_sRemote + "sub/a.bin"));
 			Assert.Equal("alpha", File.ReadAllText(m_sRemote + "sub/a.txt"));
 			Assert.Equal("beta", File.ReadAllText(m_sRemote + "sub/deep/b.txt"));
+
+			// "No" for one file of the folder: that file stays, the others are shredded.
+			Select(Remote, "sub");
+			using (TestUtil.Answer<FrmMessageBox>(tBox =>
+			{
+				bool bKeep = TestUtil.Get<Label>(tBox, "LblMessage").Text.Contains("a.txt");
+				TestUtil.Get<Button>(tBox, bKeep ? "BtnNo" : "BtnYes").PerformClick();
+			}))
+			{
+				Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Shred));
+				WaitIdle();
+			}
+			Assert.Equal("alpha", File.ReadAllText(m_sRemote + "sub/a.txt"));
+			Assert.False(File.Exists(m_sRemote + "sub/deep/b.txt"));
 		}
 
 		[Fact]
