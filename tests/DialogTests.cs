@@ -120,15 +120,16 @@ namespace FTP.Tests
 					ClassOptions tOptions = TestUtil.Get<ClassOptions>(tChild, "m_tOptions");
 					int iBlockSize = tOptions.m_iTransferBlockSize;
 					tOptions.m_iTransferBlockSize = 1024;
-					System.Windows.Forms.Timer tTimer = TestUtil.Answer<FrmMessageBox>(tBox => TestUtil.Get<Button>(tBox, "BtnYesToAll").PerformClick());
 					foreach (ListViewItem tItem in tList.Items)
 					{
 						tItem.Selected = true;
 					}
-					Assert.True(tChild.PerformAction(FrmChild.ActionType.Shred));
-					Assert.True(TestUtil.Pump(() => TestUtil.Get<Label>(tChild, "LblProcessing").Text.Contains("a.bin")));
-					TestUtil.Call(tChild, "BtnStop_Click", null, EventArgs.Empty);
-					tTimer.Dispose();
+					bool[] baStopped = TestUtil.StopShredAt(tChild, "a.bin");
+					using (TestUtil.Answer<FrmMessageBox>(tBox => TestUtil.Get<Button>(tBox, "BtnYesToAll").PerformClick()))
+					{
+						Assert.True(tChild.PerformAction(FrmChild.ActionType.Shred));
+						Assert.True(TestUtil.Pump(() => baStopped[0]));
+					}
 					tOptions.m_iTransferBlockSize = iBlockSize;
 
 					Assert.False(File.Exists(sFolder + "a.bin"));

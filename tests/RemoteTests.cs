@@ -365,9 +365,9 @@ namespace FTP.Tests
 			Select(Remote, "sub");
 			using (AnswerBoxes("BtnYesToAll", iaBoxes))
 			{
+				bool[] baStopped = TestUtil.StopShredAt(m_tChild, "a.bin");
 				Assert.True(m_tChild.PerformAction(FrmChild.ActionType.Shred));
-				Assert.True(TestUtil.Pump(() => Control("LblProcessing").Text.Contains("a.bin")));
-				Click("BtnStop_Click");
+				Assert.True(TestUtil.Pump(() => baStopped[0]));
 				WaitIdle();
 			}
 			m_tMain.m_tOptions.m_iTransferBlockSize = iBlockSize;

@@ -39,6 +39,30 @@ namespace FTP.Tests
 			return true;
 		}
 
+		// Clicks Stop at the first shredding line of the file sName. The click is queued behind that
+		// line, so it runs before the worker's next block whatever the machine's speed; the returned
+		// flag turns true once the click has ended.
+		public static bool[] StopShredAt(FrmChild tChild, string sName)
+		{
+			bool[] baStopped = { false };
+			Label tLabel = Get<Label>(tChild, "LblProcessing");
+			EventHandler tStop = null;
+			tStop = (s, e) =>
+			{
+				if (tLabel.Text.StartsWith("Shredding") && tLabel.Text.Contains(sName))
+				{
+					tLabel.TextChanged -= tStop;
+					tChild.BeginInvoke((MethodInvoker)(() =>
+					{
+						Call(tChild, "BtnStop_Click", null, EventArgs.Empty);
+						baStopped[0] = true;
+					}));
+				}
+			};
+			tLabel.TextChanged += tStop;
+			return baStopped;
+		}
+
 		// While the returned timer runs, an open form of type T is handed to tAnswer each time
 		// it is shown; tAnswer closes it (e.g. sets DialogResult or clicks a button).
 		public static System.Windows.Forms.Timer Answer<T>(Action<T> tAnswer) where T : Form
