@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FTP.Tests
 {
-	// Remote jobs through a real main window and its tab, against the servers .ci/run starts.
+	// Remote operations through a real main window and its tab, against the servers .ci/run starts.
 	// Host, ports, user and the server folder come from the FTP_TEST_* settings.
 	public class RemoteTests : IDisposable
 	{

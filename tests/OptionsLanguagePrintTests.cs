@@ -6,7 +6,7 @@ using Xunit;
 namespace FTP.Tests
 {
 	// Print preview, options and language dialogs, each opened the way the program opens it.
-	public class DialogTests2
+	public class OptionsLanguagePrintTests
 	{
 		[Fact]
 		public void OptionsOkAppliesFontToOpenTab()
