@@ -3871,11 +3871,11 @@ private ClassFTPBase  GetCurrentFTPClient()
 {
     if( m_bUseSFTP == true )
     {
-        return (ClassFTPBase)m_tSFTP;
+        return m_tSFTP;
     }
     else
     {
-        return (ClassFTPBase)m_tFTP;
+        return m_tFTP;
     }
 }
 

@@ -744,7 +744,7 @@ namespace FTP
             {
                 for (int i = 0; i < MdiChildren.Length; i++)
                 {
-                    if ((FrmChild)MdiChildren[i] == tChild)
+                    if (MdiChildren[i] == tChild)
                     {
                         iCurrentIndex = i;
                         break;
@@ -782,7 +782,7 @@ namespace FTP
             {
                 for (int i = 0; i < MdiChildren.Length; i++)
                 {
-                    if ((FrmChild)MdiChildren[i] == tChild)
+                    if (MdiChildren[i] == tChild)
                     {
                         iCurrentIndex = i;
                         break;
