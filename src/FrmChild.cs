@@ -2162,7 +2162,7 @@ private void ProcessShredLocal()
 {
     FrmMessageBox           tMsgBox = new FrmMessageBox( Font, m_tLanguage, m_tOptions, m_tFormParent );
     FrmMessageBox.MessageBoxResult tResult = FrmMessageBox.MessageBoxResult.MBR_NONE;
-    ClassFTPFileProgress       tProgress;
+    ClassFTPFileProgress    tProgress;
     ClassTable              tFolders = new ClassTable( m_tOptions.m_sCharset );
     String                  sMessage;
     String                  sFolderName;
@@ -2643,7 +2643,7 @@ private void ProcessUpload()
     String                  sDestinationFolder = "";
     String                  sMessage = "";
     String                  sTargetFile = "";
-    ClassFTPFileProgress       tProgress;
+    ClassFTPFileProgress    tProgress;
     Int32                   lResult;
     Int32                   lErrorCount = 0;
 
@@ -2945,7 +2945,7 @@ private void ProcessDownload()
     String                  sLocalFolder = "";
     String                  sMessage = "";
     String                  sTargetFile = "";
-    ClassFTPFileProgress       tProgress;
+    ClassFTPFileProgress    tProgress;
     Int32                   lResult;
     Int32                   lErrorCount = 0;
 
