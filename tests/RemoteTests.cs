@@ -52,8 +52,8 @@ namespace FTP.Tests
 			return TestUtil.Get<Control>(m_tChild, sName);
 		}
 
-		private ListView Remote { get { return (ListView)Control("LisRemote"); } }
-		private ListView Local { get { return (ListView)Control("LisLocal"); } }
+		private ListView Remote { get { return TestUtil.Get<ListView>(m_tChild, "LisRemote"); } }
+		private ListView Local { get { return TestUtil.Get<ListView>(m_tChild, "LisLocal"); } }
 
 		private ClassFTPBase Client()
 		{
@@ -86,13 +86,13 @@ namespace FTP.Tests
 		private bool IsBusy()
 		{
 			Thread tThread = TestUtil.Get<Thread>(m_tChild, "m_tProcessThread");
-			return (tThread != null && tThread.IsAlive) || Client().IsScanningDelg() || ((System.Windows.Forms.Timer)TestUtil.Get<object>(m_tChild, "TimProcessing")).Enabled;
+			return (tThread != null && tThread.IsAlive) || Client().IsScanningDelg() || TestUtil.Get<System.Windows.Forms.Timer>(m_tChild, "TimProcessing").Enabled;
 		}
 
 		private void WaitIdle()
 		{
-			Assert.True(TestUtil.Pump(() => !IsBusy() && !((System.Windows.Forms.Timer)TestUtil.Get<object>(m_tChild, "TimRemoteScan")).Enabled
-				&& !((System.Windows.Forms.Timer)TestUtil.Get<object>(m_tChild, "TimLocalScan")).Enabled, 60000), "still busy");
+			Assert.True(TestUtil.Pump(() => !IsBusy() && !TestUtil.Get<System.Windows.Forms.Timer>(m_tChild, "TimRemoteScan").Enabled
+				&& !TestUtil.Get<System.Windows.Forms.Timer>(m_tChild, "TimLocalScan").Enabled, 60000), "still busy");
 		}
 
 		private void ListRemote(string sFolder)
@@ -142,7 +142,7 @@ namespace FTP.Tests
 			return TestUtil.Answer<FrmMessageBox>(tBox =>
 			{
 				iaCount[0]++;
-				((Button)TestUtil.Get<Control>(tBox, sButton)).PerformClick();
+				TestUtil.Get<Button>(tBox, sButton).PerformClick();
 			});
 		}
 
@@ -211,15 +211,15 @@ namespace FTP.Tests
 			MakeTree(m_sRemote);
 			using (TestUtil.Answer<FrmFTPSettings>(tDialog =>
 			{
-				((ComboBox)TestUtil.Get<Control>(tDialog, "CbbEncyrptionMode")).SelectedIndex = 2;
+				TestUtil.Get<ComboBox>(tDialog, "CbbEncyrptionMode").SelectedIndex = 2;
 				TestUtil.Get<Control>(tDialog, "CbbEncoding").Text = "windows-1252";
-				((Button)TestUtil.Get<Control>(tDialog, "BtnOK")).PerformClick();
+				TestUtil.Get<Button>(tDialog, "BtnOK").PerformClick();
 			}))
 			{
 				m_tChild.PerformAction(FrmChild.ActionType.FTPSettings);
 			}
 			// Opened again and confirmed, the dialog keeps the charset.
-			using (TestUtil.Answer<FrmFTPSettings>(tDialog => ((Button)TestUtil.Get<Control>(tDialog, "BtnOK")).PerformClick()))
+			using (TestUtil.Answer<FrmFTPSettings>(tDialog => TestUtil.Get<Button>(tDialog, "BtnOK").PerformClick()))
 			{
 				m_tChild.PerformAction(FrmChild.ActionType.FTPSettings);
 			}
@@ -397,8 +397,8 @@ namespace FTP.Tests
 			Control("EdtPort").Text = Setting("SFTP_TEST_PORT");
 			using (TestUtil.Answer<FrmFTPSettings>(tDialog =>
 			{
-				((CheckBox)TestUtil.Get<Control>(tDialog, "ChkUseSFTP")).Checked = true;
-				((Button)TestUtil.Get<Control>(tDialog, "BtnOK")).PerformClick();
+				TestUtil.Get<CheckBox>(tDialog, "ChkUseSFTP").Checked = true;
+				TestUtil.Get<Button>(tDialog, "BtnOK").PerformClick();
 			}))
 			{
 				m_tChild.PerformAction(FrmChild.ActionType.FTPSettings);
